@@ -1,0 +1,196 @@
+using Xunit;
+using static USB_DAQ.Tests.Samples;
+using static USB_DAQ_7606i.commandClass;
+
+namespace USB_DAQ.Tests;
+
+public class Daq7606iTests
+{
+    const string All8 = "Ai1-G Ai2-G Ai3-G Ai4-G Ai5-G Ai6-G Ai7-G Ai8-G";
+
+    [Fact]
+    public void SingleShotFrames()
+    {
+        SINGLE_EIGHTCHS("16", "-5 - +5", out byte[] cmd, out uint len, out uint gain);
+        Assert.Equal(("AA 01 04 00 88 00 00 BB", 1u, 5u), (Hex(cmd), len, gain));
+        SINGLE_ONECHS("8", "-10 - +10", "Ai3-G", out cmd, out len, out gain);
+        Assert.Equal(("AA 00 03 00 11 03 00 BB", 2u, 10u), (Hex(cmd), len, gain));
+    }
+
+    [Fact]
+    public void ContinuousFrames()
+    {
+        ANYONECHS("50000", "-5 - +5", "Ai4-G", out byte[] cmd, out uint len, out uint gain, out double dt);
+        Assert.Equal(("AA 01 00 00 DC 03 00 BB", 16000u, 5u, 0.00002), (Hex(cmd), len, gain, dt));
+        ONECHS("200000", "-10 - +10", "Ai1-G", out cmd, out len, out gain, out dt);
+        Assert.Equal(("AA 00 00 00 FF 00 00 BB", 20000u, 10u, 0.000005), (Hex(cmd), len, gain, dt));
+        TWOCHS("100", "-5 - +5", "Ai1-G Ai2-G", out cmd, out len, out gain, out dt);
+        Assert.Equal(("AA 01 00 00 C2 00 00 BB", 80u, 5u, 0.01), (Hex(cmd), len, gain, dt));
+        THREECHS("400", "-10 - +10", "Ai1-G Ai2-G Ai3-G", out cmd, out len, out gain, out dt);
+        Assert.Equal(("AA 00 00 00 B3 00 00 BB", 600u, 10u, 0.0025), (Hex(cmd), len, gain, dt));
+        EIGHTCHS("15000", "-5 - +5", All8, out cmd, out len, out gain, out dt);
+        Assert.Equal(("AA 01 00 00 ED 00 00 BB", 48000u, 5u, 0.00006666666666666667), (Hex(cmd), len, gain, dt));
+    }
+
+    [Fact]
+    public void DigitalIoFrames()
+    {
+        DIO_OUT_8CH(out byte[] cmd, 1, 0, 1, 0, 0, 0, 0, 1, out uint len);
+        Assert.Equal(("AA 00 00 85 98 00 00 BB", 1u), (Hex(cmd), len));
+        DIO_OUT_1CH(out cmd, "DIO5", "1", out len);
+        Assert.Equal(("AA 00 00 00 97 05 01 BB", 1u), (Hex(cmd), len));
+        DIO_IN_8CH(out cmd, out len);
+        Assert.Equal(("AA 00 00 00 99 00 00 BB", 1u), (Hex(cmd), len));
+    }
+
+    [Fact]
+    public void StopFrame()
+    {
+        STOP(out byte[] cmd);
+        Assert.Equal("AA 00 00 00 00 00 00 BB", Hex(cmd));
+    }
+
+    [Fact]
+    public void DecodersReadEachChannelAtItsOffset()
+    {
+        var one = new double[2];
+        DISPLAY_ONECHS(One, 4, 10, one);
+        Assert.Equal(Volts[..1], new[] { one });
+        double[][] c = { new double[2], new double[2], new double[2] };
+        DISPLAY_TWOCHS(Two, 8, 10, c[0], c[1]);
+        Assert.Equal(Volts[..2], c[..2]);
+        DISPLAY_THREECHS(Three, 12, 10, c[0], c[1], c[2]);
+        Assert.Equal(Volts[..3], c);
+        double[][] e = { new double[2], new double[2], new double[2], new double[2], new double[2], new double[2], new double[2], new double[2] };
+        DISPLAY_EIGHTCHS(Eight, 32, 10, e[0], e[1], e[2], e[3], e[4], e[5], e[6], e[7]);
+        Assert.Equal(Volts[..8], e);
+    }
+
+    [Fact]
+    public void CviForms()
+    {
+        SINGLE_EIGHTCHS_cvi("16", "-5 - +5", out byte[] cmd, out uint len, out uint gain);
+        Assert.Equal(("AA 01 04 00 88 00 00 BB", 1u, 5u), (Hex(cmd), len, gain));
+        SINGLE_ONECHS_cvi("8", "-10 - +10", "Ai3-G", out cmd, out len, out gain);
+        Assert.Equal(("AA 00 03 00 11 03 00 BB", 2u, 10u), (Hex(cmd), len, gain));
+        ANYONECHS_cvi("50000", "-5 - +5", "Ai4-G", out cmd, out len, out gain, out double dt);
+        Assert.Equal(("AA 01 00 00 DC 03 00 BB", 16000u, 5u, 0.00002), (Hex(cmd), len, gain, dt));
+        TWOCHS_cvi("100", "-5 - +5", "Ai1-G Ai2-G", out cmd, out len, out gain, out dt);
+        Assert.Equal(("AA 01 00 00 C2 00 00 BB", 80u, 5u, 0.01), (Hex(cmd), len, gain, dt));
+        THREECHS_cvi("400", "-10 - +10", "Ai1-G Ai2-G Ai3-G", out cmd, out len, out gain, out dt);
+        Assert.Equal(("AA 00 00 00 B3 00 00 BB", 600u, 10u, 0.0025), (Hex(cmd), len, gain, dt));
+        EIGHTCHS_cvi("15000", "-5 - +5", All8, out cmd, out len, out gain, out dt);
+        Assert.Equal(("AA 01 00 00 ED 00 00 BB", 48000u, 5u, 0.00006666666666666667), (Hex(cmd), len, gain, dt));
+        STOP_cvi(out cmd);
+        Assert.Equal("AA 00 00 00 00 00 00 BB", Hex(cmd));
+
+        DISPLAY_ONECHS_cvi(One, 4, 10, out double[] c1);
+        Assert.Equal(Volts[..1], new[] { c1 });
+        DISPLAY_TWOCHS_cvi(Two, 8, 10, out c1, out double[] c2);
+        Assert.Equal(Volts[..2], new[] { c1, c2 });
+        DISPLAY_THREECHS_cvi(Three, 12, 10, out c1, out c2, out double[] c3);
+        Assert.Equal(Volts[..3], new[] { c1, c2, c3 });
+        DISPLAY_EIGHTCHS_cvi(Eight, 32, 10, out c1, out c2, out c3, out double[] c4, out double[] c5, out double[] c6, out double[] c7, out double[] c8);
+        Assert.Equal(Volts[..8], new[] { c1, c2, c3, c4, c5, c6, c7, c8 });
+    }
+
+    [Fact]
+    public void UnknownTextFallsToTheDefaultBranch()
+    {
+        SINGLE_EIGHTCHS("3", "-10 - +10", out byte[] cmd, out uint len, out uint gain);
+        Assert.Equal(("AA 00 00 00 88 00 00 BB", 1u, 10u), (Hex(cmd), len, gain));
+        SINGLE_ONECHS("128", "-5 ~ +5", "Ai9-G", out cmd, out len, out gain);
+        Assert.Equal(("AA 00 00 00 11 01 00 BB", 2u, 10u), (Hex(cmd), len, gain));
+        ANYONECHS("1000.0", "-5 ~ +5", "ai2-g", out cmd, out len, out gain, out double dt);
+        Assert.Equal(("AA 00 00 00 00 00 00 BB", 20000u, 10u, 0.000007140100044225779), (Hex(cmd), len, gain, dt));
+        THREECHS("300", "-5 ~ +5", "Ai1-G", out cmd, out len, out gain, out dt);
+        Assert.Equal(("AA 00 00 00 00 00 00 BB", 60000u, 10u, 0.0000125), (Hex(cmd), len, gain, dt));
+        EIGHTCHS("300", "-5 ~ +5", "Ai1-G", out cmd, out len, out gain, out dt);
+        Assert.Equal(("AA 00 00 00 00 00 00 BB", 80000u, 10u, 0.00004), (Hex(cmd), len, gain, dt));
+
+        // ONECHS and TWOCHS give len 0, and a decoder given len 0 writes nothing.
+        ONECHS("300", "-5 ~ +5", "Ai2-G", out cmd, out len, out gain, out dt);
+        Assert.Equal(("AA 00 00 00 00 00 00 BB", 0u, 10u, 1.0), (Hex(cmd), len, gain, dt));
+        double[] ch1 = { -1 }, ch2 = { -1 };
+        DISPLAY_ONECHS(One, len, gain, ch1);
+        TWOCHS("300", "-5 ~ +5", "Ai1-G", out cmd, out len, out gain, out dt);
+        Assert.Equal(("AA 00 00 00 00 00 00 BB", 0u, 10u, 1.0), (Hex(cmd), len, gain, dt));
+        DISPLAY_TWOCHS(Two, len, gain, ch1, ch2);
+        Assert.Equal(new[] { -1.0, -1.0 }, new[] { ch1[0], ch2[0] });
+    }
+
+    [Fact]
+    public void SingleEightChannelsGivesGain20ForAnUnknownRange()
+    {
+        SINGLE_EIGHTCHS("1", "-10 - +10", out byte[] cmd, out uint len, out uint gain);
+        Assert.Equal(("AA 00 00 00 88 00 00 BB", 10u), (Hex(cmd), gain));
+        SINGLE_EIGHTCHS("1", "+-10", out cmd, out len, out gain);
+        Assert.Equal(("AA 00 00 00 88 00 00 BB", 20u), (Hex(cmd), gain));
+        SINGLE_EIGHTCHS_cvi("3", "+-10", out cmd, out len, out gain);
+        Assert.Equal(("AA 00 00 00 88 00 00 BB", 1u, 20u), (Hex(cmd), len, gain));
+    }
+
+    [Fact]
+    public void SingleShotChannelsCountFromOneAndContinuousFromZero()
+    {
+        SINGLE_ONECHS("1", "-10 - +10", "Ai8-G", out byte[] cmd, out _, out _);
+        Assert.Equal(0x08, cmd[5]);
+        SINGLE_ONECHS_cvi("1", "-10 - +10", "Ai8-G", out cmd, out _, out _);
+        Assert.Equal(0x08, cmd[5]);
+        ANYONECHS("1000", "-10 - +10", "Ai8-G", out cmd, out _, out _, out _);
+        Assert.Equal(0x07, cmd[5]);
+        ANYONECHS_cvi("1000", "-10 - +10", "Ai8-G", out cmd, out _, out _, out _);
+        Assert.Equal(0x07, cmd[5]);
+    }
+
+    [Fact]
+    public void DecodingSignPaddingAndPartialFrames()
+    {
+        var volts = new double[5];
+        DISPLAY_ONECHS(Edges, 10, 5, volts);
+        Assert.Equal(EdgeVolts, volts);
+
+        double[] ch1 = { -1, -1 }, ch2 = { -1, -1 };
+        DISPLAY_TWOCHS(Two, 6, 10, ch1, ch2);
+        Assert.Equal(new[] { 0.3125, -1, 0.625, -1 }, new[] { ch1[0], ch1[1], ch2[0], ch2[1] });
+    }
+
+    [Fact]
+    public void DigitalOutputNibblesAndFallbacks()
+    {
+        DIO_OUT_8CH(out byte[] cmd, 0, 0, 0, 0, 1, 1, 1, 1, out _);
+        Assert.Equal(0xF0, cmd[3]);
+        DIO_OUT_8CH(out cmd, 0, 1, 0, 1, 0, 0, 0, 0, out _);
+        Assert.Equal(0x0A, cmd[3]);
+        DIO_OUT_1CH(out cmd, "DIO8", "high", out uint len);
+        Assert.Equal(("AA 00 00 00 97 00 00 BB", 1u), (Hex(cmd), len));
+    }
+
+    [Fact]
+    public void CviBuildersFallBackLikeTheirBase()
+    {
+        SINGLE_ONECHS_cvi("128", "-5 ~ +5", "Ai9-G", out byte[] cmd, out uint len, out uint gain);
+        Assert.Equal(("AA 00 00 00 11 01 00 BB", 2u, 10u), (Hex(cmd), len, gain));
+        ANYONECHS_cvi("1000.0", "-5 ~ +5", "ai2-g", out cmd, out len, out gain, out double dt);
+        Assert.Equal(("AA 00 00 00 00 00 00 BB", 20000u, 10u, 0.000007140100044225779), (Hex(cmd), len, gain, dt));
+        TWOCHS_cvi("300", "-5 ~ +5", "Ai1-G", out cmd, out len, out gain, out dt);
+        Assert.Equal(("AA 00 00 00 00 00 00 BB", 0u, 10u, 1.0), (Hex(cmd), len, gain, dt));
+        THREECHS_cvi("300", "-5 ~ +5", "Ai1-G", out cmd, out len, out gain, out dt);
+        Assert.Equal(("AA 00 00 00 00 00 00 BB", 60000u, 10u, 0.0000125), (Hex(cmd), len, gain, dt));
+        EIGHTCHS_cvi("300", "-5 ~ +5", "Ai1-G", out cmd, out len, out gain, out dt);
+        Assert.Equal(("AA 00 00 00 00 00 00 BB", 80000u, 10u, 0.00004), (Hex(cmd), len, gain, dt));
+    }
+
+    [Fact]
+    public void CviDecodersSizeTheirArraysToWholeFrames()
+    {
+        DISPLAY_ONECHS_cvi(Eight, 1, 10, out double[] c1);
+        Assert.Empty(c1);
+        DISPLAY_TWOCHS_cvi(Eight, 3, 10, out c1, out double[] c2);
+        Assert.Equal(new[] { 0, 0 }, new[] { c1.Length, c2.Length });
+        DISPLAY_THREECHS_cvi(Eight, 13, 10, out c1, out c2, out double[] c3);
+        Assert.Equal(new[] { 2, 2, 2 }, new[] { c1.Length, c2.Length, c3.Length });
+        DISPLAY_EIGHTCHS_cvi(Eight, 15, 10, out c1, out c2, out c3, out double[] c4, out double[] c5, out double[] c6, out double[] c7, out double[] c8);
+        Assert.Equal(new int[8], new[] { c1.Length, c2.Length, c3.Length, c4.Length, c5.Length, c6.Length, c7.Length, c8.Length });
+    }
+}
