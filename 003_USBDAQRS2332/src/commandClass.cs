@@ -474,8 +474,7 @@ namespace USB_DAQ_RS2332
 
             switch (SampleRated)
             {
-                // "20000" and "15000" both send 0x1E and differ only in the dt they return.
-                case "20000": aa = 0x1E; dt = 0.00005; len = 128000; break;
+                case "20000": aa = 0x1F; dt = 0.00005; len = 128000; break;
                 case "15000": aa = 0x1E; dt = 0.00006666666666666667; len = 128000; break;
                 case "10000": aa = 0x1D; dt = 0.0001; len = 96000; break;
                 case "8000": aa = 0x1C; dt = 0.000125; len = 64000; break;

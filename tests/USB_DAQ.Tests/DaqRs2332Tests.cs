@@ -36,6 +36,8 @@ public class DaqRs2332Tests
         Assert.Equal(("AA 01 00 00 E7 00 00 BB", 1600u, 5u, 0.00125), (Hex(cmd), len, gain, dt));
         SIXTEEN("1000", "-10 - +10", All8 + " Ai9-G Ai10-G Ai11-G Ai12-G Ai13-G Ai14-G Ai15-G Ai16-G", out cmd, out len, out gain, out dt);
         Assert.Equal(("AA 00 00 00 19 00 00 BB", 12800u, 10u, 0.001), (Hex(cmd), len, gain, dt));
+        SIXTEEN("20000", "-10 - +10", "", out cmd, out len, out gain, out dt);
+        Assert.Equal(("AA 00 00 00 1F 00 00 BB", 128000u, 10u, 0.00005), (Hex(cmd), len, gain, dt));
     }
 
     [Fact]
@@ -154,7 +156,7 @@ public class DaqRs2332Tests
     }
 
     [Fact]
-    public void ChannelNumbersBanksAndSharedRateCodes()
+    public void ChannelNumbersBanksAndSixteenRateCodes()
     {
         SINGLE_ONECHS("1", "-10 - +10", "Ai8-G", out byte[] cmd, out _, out _);
         Assert.Equal(0x08, cmd[5]);
@@ -170,8 +172,6 @@ public class DaqRs2332Tests
         ANYONECHS_A9_A16("140054.06", "-10 - +10", "Ai9-G", out cmd, out len, out _, out dt);
         Assert.Equal(("AA 00 00 00 00 00 00 BB", 20000u, 0.000007140100044225779), (Hex(cmd), len, dt));
 
-        SIXTEEN("20000", "-10 - +10", "", out cmd, out len, out _, out dt);
-        Assert.Equal(("AA 00 00 00 1E 00 00 BB", 128000u, 0.00005), (Hex(cmd), len, dt));
         SIXTEEN("15000", "-10 - +10", "", out cmd, out len, out _, out dt);
         Assert.Equal(("AA 00 00 00 1E 00 00 BB", 128000u, 0.00006666666666666667), (Hex(cmd), len, dt));
         SIXTEEN("300", "-10 - +10", "", out cmd, out len, out _, out dt);
