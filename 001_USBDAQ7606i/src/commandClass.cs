@@ -45,9 +45,8 @@ namespace USB_DAQ_7606i
          {
             case "-10 - +10": range = 0x00;gain=10; break;
             case "-5 - +5": range = 0x01;gain=5; break;
-            // An unknown range sends the ±10 V code but reports gain 20. Here the decoded voltages
-            // scale to ±20, unlike every other builder, whose default gain is 10.
-            default: range = 0x00;gain=20; break;
+            // An unknown range sends the ±10 V code with its gain 10, as every other builder does.
+            default: range = 0x00;gain=10; break;
          }
 
          byte[] cmdd = new byte[8] { 0xaa, range,samp, order, opt, rv1, rv2, 0xbb };
@@ -1061,7 +1060,7 @@ namespace USB_DAQ_7606i
          {
             case "-10 - +10": range = 0x00; gain = 10; break;
             case "-5 - +5": range = 0x01; gain = 5; break;
-            default: range = 0x00; gain = 20; break;
+            default: range = 0x00; gain = 10; break;
          }
 
          // Indexes 0 to 7 must follow the same order as SINGLE_EIGHTCHS: the rate code at 2 and

@@ -120,14 +120,14 @@ public class Daq7606iTests
     }
 
     [Fact]
-    public void SingleEightChannelsGivesGain20ForAnUnknownRange()
+    public void SingleEightChannelsGivesGain10ForAnUnknownRange()
     {
         SINGLE_EIGHTCHS("1", "-10 - +10", out byte[] cmd, out uint len, out uint gain);
         Assert.Equal(("AA 00 00 00 88 00 00 BB", 10u), (Hex(cmd), gain));
         SINGLE_EIGHTCHS("1", "+-10", out cmd, out len, out gain);
-        Assert.Equal(("AA 00 00 00 88 00 00 BB", 20u), (Hex(cmd), gain));
+        Assert.Equal(("AA 00 00 00 88 00 00 BB", 10u), (Hex(cmd), gain));
         SINGLE_EIGHTCHS_cvi("3", "+-10", out cmd, out len, out gain);
-        Assert.Equal(("AA 00 00 00 88 00 00 BB", 1u, 20u), (Hex(cmd), len, gain));
+        Assert.Equal(("AA 00 00 00 88 00 00 BB", 1u, 10u), (Hex(cmd), len, gain));
     }
 
     [Fact]
