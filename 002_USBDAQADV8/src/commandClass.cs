@@ -6,8 +6,8 @@ namespace USB_DAQ_ADV8
     {
         /// <summary>
         /// Builds an eight-channel frame in which only the rate code in byte 2 and the range in
-        /// byte 1 vary. NUM is always 1 here. An unknown range string gives gain 20 while still
-        /// sending the ±10 code, unlike the other builders, which give 10.
+        /// byte 1 vary. NUM is always 1 here. An unknown range string sends the ±10 code with gain
+        /// 10, as the other builders do.
         /// </summary>
         static public void SINGLE_EIGHTCHS(string Sample, string Range, out byte[] cmddata, out UInt32 NUM, out UInt32 gain)
         {
@@ -35,7 +35,7 @@ namespace USB_DAQ_ADV8
             {
                 case "-10 - +10": cmd_1 = 0x00; gain = 10; break;
                 case "-5 - +5": cmd_1 = 0x01; gain = 5; break;
-                default: cmd_1 = 0x00; gain = 20; break;
+                default: cmd_1 = 0x00; gain = 10; break;
             }
             // Every frame is 8 bytes, starting with 0xAA and ending with 0xBB. Byte 4 selects the
             // command and bytes 1, 2, 3, 5 and 6 carry its parameters.

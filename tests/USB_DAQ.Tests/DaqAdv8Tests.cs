@@ -91,12 +91,12 @@ public class DaqAdv8Tests
     }
 
     [Fact]
-    public void SingleEightChannelsGivesGain20ForAnUnknownRange()
+    public void SingleEightChannelsGivesGain10ForAnUnknownRange()
     {
         SINGLE_EIGHTCHS("1", "-5 - +5", out byte[] cmd, out _, out uint gain);
         Assert.Equal(("AA 01 00 00 88 00 00 BB", 5u), (Hex(cmd), gain));
         SINGLE_EIGHTCHS("1", "+-10", out cmd, out _, out gain);
-        Assert.Equal(("AA 00 00 00 88 00 00 BB", 20u), (Hex(cmd), gain));
+        Assert.Equal(("AA 00 00 00 88 00 00 BB", 10u), (Hex(cmd), gain));
     }
 
     [Fact]
