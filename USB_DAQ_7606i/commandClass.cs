@@ -526,9 +526,9 @@ namespace USB_DAQ_7606i
          // 10000 points.
          for (uint i = 0; i < len / 2; i++)
          {
-            c1 = Convert.ToString(data[(uint)2 * i], 16);
+            c1 = Convert.ToString(data[2 * i], 16);
             if (c1.Length == 1) { c1 = "0" + c1; };
-            c2 = Convert.ToString(data[(uint)2 * i + 1], 16);
+            c2 = Convert.ToString(data[2 * i + 1], 16);
             if (c2.Length == 1) { c2 = "0" + c2; };
             c2 = "0x" + c1 + c2;
             // The two bytes of a sample are read high byte first. For example, 0x12 then 0x34
@@ -540,9 +540,9 @@ namespace USB_DAQ_7606i
             // 10, 0x4000 = 16384 gives +5.0 V, and 0x8000 = 32768 gives +10.0 V. 0x8001 = 32769
             // gives (65535 - 32769) / 32768 * -10, about -9.9994 V, and 0xFFFF gives 0.
             if (data1 <= 32768)
-               data2 = (((double)data1) / 32768.0) * gain;
+               data2 = (data1 / 32768.0) * gain;
             else
-               data2 = (((double)(65535 - data1)) / 32768.0) * (-1) * gain;
+               data2 = ((65535 - data1) / 32768.0) * (-1) * gain;
 
             CH1[i] = data2;
          }
@@ -563,29 +563,29 @@ namespace USB_DAQ_7606i
          // Whole 4-byte frames only; a partial frame at the end of data is skipped.
          for (uint i = 0; i < len / 4; i++)
          {
-            c1 = Convert.ToString(data[(uint)4 * i], 16);
+            c1 = Convert.ToString(data[4 * i], 16);
             if (c1.Length == 1) { c1 = "0" + c1; };
-            c2 = Convert.ToString(data[(uint)4 * i + 1], 16);
+            c2 = Convert.ToString(data[4 * i + 1], 16);
             if (c2.Length == 1) { c2 = "0" + c2; };
             c2 = "0x" + c1 + c2;
             data1 = Convert.ToUInt32(c2, 16);
             if (data1 <= 32768)
-               data2 = (((double)data1) / 32768.0) * gain;
+               data2 = (data1 / 32768.0) * gain;
             else
-               data2 = (((double)(65535 - data1)) / 32768.0) * (-1) * gain;
+               data2 = ((65535 - data1) / 32768.0) * (-1) * gain;
 
             CH1[i] = data2;
 
-            c1 = Convert.ToString(data[(uint)4 * i + 2], 16);
+            c1 = Convert.ToString(data[4 * i + 2], 16);
             if (c1.Length == 1) { c1 = "0" + c1; };
-            c2 = Convert.ToString(data[(uint)4 * i + 3], 16);
+            c2 = Convert.ToString(data[4 * i + 3], 16);
             if (c2.Length == 1) { c2 = "0" + c2; };
             c2 = "0x" + c1 + c2;
             data1 = Convert.ToUInt32(c2, 16);
             if (data1 <= 32768)
-               data2 = (((double)data1) / 32768.0) * gain;
+               data2 = (data1 / 32768.0) * gain;
             else
-               data2 = (((double)(65535 - data1)) / 32768.0) * (-1) * gain;
+               data2 = ((65535 - data1) / 32768.0) * (-1) * gain;
 
             CH2[i] = data2;
          }
@@ -606,42 +606,42 @@ namespace USB_DAQ_7606i
          // ignored.
          for (uint i = 0; i < len / 6; i++)
          {
-            c1 = Convert.ToString(data[(uint)6 * i], 16);
+            c1 = Convert.ToString(data[6 * i], 16);
             if (c1.Length == 1) { c1 = "0" + c1; };
-            c2 = Convert.ToString(data[(uint)6 * i + 1], 16);
+            c2 = Convert.ToString(data[6 * i + 1], 16);
             if (c2.Length == 1) { c2 = "0" + c2; };
             c2 = "0x" + c1 + c2;
             data1 = Convert.ToUInt32(c2, 16);
             if (data1 <= 32768)
-               data2 = (((double)data1) / 32768.0) * gain;
+               data2 = (data1 / 32768.0) * gain;
             else
-               data2 = (((double)(65535 - data1)) / 32768.0) * (-1) * gain;
+               data2 = ((65535 - data1) / 32768.0) * (-1) * gain;
 
             CH1[i] = data2;
 
-            c1 = Convert.ToString(data[(uint)6 * i + 2], 16);
+            c1 = Convert.ToString(data[6 * i + 2], 16);
             if (c1.Length == 1) { c1 = "0" + c1; };
-            c2 = Convert.ToString(data[(uint)6 * i + 3], 16);
+            c2 = Convert.ToString(data[6 * i + 3], 16);
             if (c2.Length == 1) { c2 = "0" + c2; };
             c2 = "0x" + c1 + c2;
             data1 = Convert.ToUInt32(c2, 16);
             if (data1 <= 32768)
-               data2 = (((double)data1) / 32768.0) * gain;
+               data2 = (data1 / 32768.0) * gain;
             else
-               data2 = (((double)(65535 - data1)) / 32768.0) * (-1) * gain;
+               data2 = ((65535 - data1) / 32768.0) * (-1) * gain;
 
             CH2[i] = data2;
 
-            c1 = Convert.ToString(data[(uint)6 * i + 4], 16);
+            c1 = Convert.ToString(data[6 * i + 4], 16);
             if (c1.Length == 1) { c1 = "0" + c1; };
-            c2 = Convert.ToString(data[(uint)6 * i + 5], 16);
+            c2 = Convert.ToString(data[6 * i + 5], 16);
             if (c2.Length == 1) { c2 = "0" + c2; };
             c2 = "0x" + c1 + c2;
             data1 = Convert.ToUInt32(c2, 16);
             if (data1 <= 32768)
-               data2 = (((double)data1) / 32768.0) * gain;
+               data2 = (data1 / 32768.0) * gain;
             else
-               data2 = (((double)(65535 - data1)) / 32768.0) * (-1) * gain;
+               data2 = ((65535 - data1) / 32768.0) * (-1) * gain;
 
             CH3[i] = data2;
          }
@@ -661,107 +661,107 @@ namespace USB_DAQ_7606i
          // arrays are passed in.
          for (uint i = 0; i < len / 16; i++)
          {
-            c1 = Convert.ToString(data[(uint)16 * i], 16);
+            c1 = Convert.ToString(data[16 * i], 16);
             if (c1.Length == 1) { c1 = "0" + c1; };
-            c2 = Convert.ToString(data[(uint)16 * i + 1], 16);
+            c2 = Convert.ToString(data[16 * i + 1], 16);
             if (c2.Length == 1) { c2 = "0" + c2; };
             c2 = "0x" + c1 + c2;
             data1 = Convert.ToUInt32(c2, 16);
             if (data1 <= 32768)
-               data2 = (((double)data1) / 32768.0) * gain;
+               data2 = (data1 / 32768.0) * gain;
             else
-               data2 = (((double)(65535 - data1)) / 32768.0) * (-1) * gain;
+               data2 = ((65535 - data1) / 32768.0) * (-1) * gain;
 
             CH1[i] = data2;
 
-            c1 = Convert.ToString(data[(uint)16 * i + 2], 16);
+            c1 = Convert.ToString(data[16 * i + 2], 16);
             if (c1.Length == 1) { c1 = "0" + c1; };
-            c2 = Convert.ToString(data[(uint)16 * i + 3], 16);
+            c2 = Convert.ToString(data[16 * i + 3], 16);
             if (c2.Length == 1) { c2 = "0" + c2; };
             c2 = "0x" + c1 + c2;
             data1 = Convert.ToUInt32(c2, 16);
             if (data1 <= 32768)
-               data2 = (((double)data1) / 32768.0) * gain;
+               data2 = (data1 / 32768.0) * gain;
             else
-               data2 = (((double)(65535 - data1)) / 32768.0) * (-1) * gain;
+               data2 = ((65535 - data1) / 32768.0) * (-1) * gain;
 
             CH2[i] = data2;
 
-            c1 = Convert.ToString(data[(uint)16 * i + 4], 16);
+            c1 = Convert.ToString(data[16 * i + 4], 16);
             if (c1.Length == 1) { c1 = "0" + c1; };
-            c2 = Convert.ToString(data[(uint)16 * i + 5], 16);
+            c2 = Convert.ToString(data[16 * i + 5], 16);
             if (c2.Length == 1) { c2 = "0" + c2; };
             c2 = "0x" + c1 + c2;
             data1 = Convert.ToUInt32(c2, 16);
             if (data1 <= 32768)
-               data2 = (((double)data1) / 32768.0) * gain;
+               data2 = (data1 / 32768.0) * gain;
             else
-               data2 = (((double)(65535 - data1)) / 32768.0) * (-1) * gain;
+               data2 = ((65535 - data1) / 32768.0) * (-1) * gain;
 
             CH3[i] = data2;
 
-            c1 = Convert.ToString(data[(uint)16 * i + 6], 16);
+            c1 = Convert.ToString(data[16 * i + 6], 16);
             if (c1.Length == 1) { c1 = "0" + c1; };
-            c2 = Convert.ToString(data[(uint)16 * i + 7], 16);
+            c2 = Convert.ToString(data[16 * i + 7], 16);
             if (c2.Length == 1) { c2 = "0" + c2; };
             c2 = "0x" + c1 + c2;
             data1 = Convert.ToUInt32(c2, 16);
             if (data1 <= 32768)
-               data2 = (((double)data1) / 32768.0) * gain;
+               data2 = (data1 / 32768.0) * gain;
             else
-               data2 = (((double)(65535 - data1)) / 32768.0) * (-1) * gain;
+               data2 = ((65535 - data1) / 32768.0) * (-1) * gain;
 
             CH4[i] = data2;
 
-            c1 = Convert.ToString(data[(uint)16 * i + 8], 16);
+            c1 = Convert.ToString(data[16 * i + 8], 16);
             if (c1.Length == 1) { c1 = "0" + c1; };
-            c2 = Convert.ToString(data[(uint)16 * i + 9], 16);
+            c2 = Convert.ToString(data[16 * i + 9], 16);
             if (c2.Length == 1) { c2 = "0" + c2; };
             c2 = "0x" + c1 + c2;
             data1 = Convert.ToUInt32(c2, 16);
             if (data1 <= 32768)
-               data2 = (((double)data1) / 32768.0) * gain;
+               data2 = (data1 / 32768.0) * gain;
             else
-               data2 = (((double)(65535 - data1)) / 32768.0) * (-1) * gain;
+               data2 = ((65535 - data1) / 32768.0) * (-1) * gain;
 
             CH5[i] = data2;
 
-            c1 = Convert.ToString(data[(uint)16 * i + 10], 16);
+            c1 = Convert.ToString(data[16 * i + 10], 16);
             if (c1.Length == 1) { c1 = "0" + c1; };
-            c2 = Convert.ToString(data[(uint)16 * i + 11], 16);
+            c2 = Convert.ToString(data[16 * i + 11], 16);
             if (c2.Length == 1) { c2 = "0" + c2; };
             c2 = "0x" + c1 + c2;
             data1 = Convert.ToUInt32(c2, 16);
             if (data1 <= 32768)
-               data2 = (((double)data1) / 32768.0) * gain;
+               data2 = (data1 / 32768.0) * gain;
             else
-               data2 = (((double)(65535 - data1)) / 32768.0) * (-1) * gain;
+               data2 = ((65535 - data1) / 32768.0) * (-1) * gain;
 
             CH6[i] = data2;
 
-            c1 = Convert.ToString(data[(uint)16 * i + 12], 16);
+            c1 = Convert.ToString(data[16 * i + 12], 16);
             if (c1.Length == 1) { c1 = "0" + c1; };
-            c2 = Convert.ToString(data[(uint)16 * i + 13], 16);
+            c2 = Convert.ToString(data[16 * i + 13], 16);
             if (c2.Length == 1) { c2 = "0" + c2; };
             c2 = "0x" + c1 + c2;
             data1 = Convert.ToUInt32(c2, 16);
             if (data1 <= 32768)
-               data2 = (((double)data1) / 32768.0) * gain;
+               data2 = (data1 / 32768.0) * gain;
             else
-               data2 = (((double)(65535 - data1)) / 32768.0) * (-1) * gain;
+               data2 = ((65535 - data1) / 32768.0) * (-1) * gain;
 
             CH7[i] = data2;
 
-            c1 = Convert.ToString(data[(uint)16 * i + 14], 16);
+            c1 = Convert.ToString(data[16 * i + 14], 16);
             if (c1.Length == 1) { c1 = "0" + c1; };
-            c2 = Convert.ToString(data[(uint)16 * i + 15], 16);
+            c2 = Convert.ToString(data[16 * i + 15], 16);
             if (c2.Length == 1) { c2 = "0" + c2; };
             c2 = "0x" + c1 + c2;
             data1 = Convert.ToUInt32(c2, 16);
             if (data1 <= 32768)
-               data2 = (((double)data1) / 32768.0) * gain;
+               data2 = (data1 / 32768.0) * gain;
             else
-               data2 = (((double)(65535 - data1)) / 32768.0) * (-1) * gain;
+               data2 = ((65535 - data1) / 32768.0) * (-1) * gain;
 
             CH8[i] = data2;
          }
@@ -784,16 +784,16 @@ namespace USB_DAQ_7606i
 
          for (uint i = 0; i < len / 2; i++)
          {
-            c1 = Convert.ToString(data[(uint)2 * i], 16);
+            c1 = Convert.ToString(data[2 * i], 16);
             if (c1.Length == 1) { c1 = "0" + c1; };
-            c2 = Convert.ToString(data[(uint)2 * i + 1], 16);
+            c2 = Convert.ToString(data[2 * i + 1], 16);
             if (c2.Length == 1) { c2 = "0" + c2; };
             c2 = "0x" + c1 + c2;
             data1 = Convert.ToUInt32(c2, 16);
             if (data1 <= 32768)
-               data2 = (((double)data1) / 32768.0) * gain;
+               data2 = (data1 / 32768.0) * gain;
             else
-               data2 = (((double)(65535 - data1)) / 32768.0) * (-1) * gain;
+               data2 = ((65535 - data1) / 32768.0) * (-1) * gain;
 
             CH1[i] = data2;
          }
@@ -814,29 +814,29 @@ namespace USB_DAQ_7606i
 
          for (uint i = 0; i < len / 4; i++)
          {
-            c1 = Convert.ToString(data[(uint)4 * i], 16);
+            c1 = Convert.ToString(data[4 * i], 16);
             if (c1.Length == 1) { c1 = "0" + c1; };
-            c2 = Convert.ToString(data[(uint)4 * i + 1], 16);
+            c2 = Convert.ToString(data[4 * i + 1], 16);
             if (c2.Length == 1) { c2 = "0" + c2; };
             c2 = "0x" + c1 + c2;
             data1 = Convert.ToUInt32(c2, 16);
             if (data1 <= 32768)
-               data2 = (((double)data1) / 32768.0) * gain;
+               data2 = (data1 / 32768.0) * gain;
             else
-               data2 = (((double)(65535 - data1)) / 32768.0) * (-1) * gain;
+               data2 = ((65535 - data1) / 32768.0) * (-1) * gain;
 
             CH1[i] = data2;
 
-            c1 = Convert.ToString(data[(uint)4 * i + 2], 16);
+            c1 = Convert.ToString(data[4 * i + 2], 16);
             if (c1.Length == 1) { c1 = "0" + c1; };
-            c2 = Convert.ToString(data[(uint)4 * i + 3], 16);
+            c2 = Convert.ToString(data[4 * i + 3], 16);
             if (c2.Length == 1) { c2 = "0" + c2; };
             c2 = "0x" + c1 + c2;
             data1 = Convert.ToUInt32(c2, 16);
             if (data1 <= 32768)
-               data2 = (((double)data1) / 32768.0) * gain;
+               data2 = (data1 / 32768.0) * gain;
             else
-               data2 = (((double)(65535 - data1)) / 32768.0) * (-1) * gain;
+               data2 = ((65535 - data1) / 32768.0) * (-1) * gain;
 
             CH2[i] = data2;
          }
@@ -857,42 +857,42 @@ namespace USB_DAQ_7606i
 
          for (uint i = 0; i < len / 6; i++)
          {
-            c1 = Convert.ToString(data[(uint)6 * i], 16);
+            c1 = Convert.ToString(data[6 * i], 16);
             if (c1.Length == 1) { c1 = "0" + c1; };
-            c2 = Convert.ToString(data[(uint)6 * i + 1], 16);
+            c2 = Convert.ToString(data[6 * i + 1], 16);
             if (c2.Length == 1) { c2 = "0" + c2; };
             c2 = "0x" + c1 + c2;
             data1 = Convert.ToUInt32(c2, 16);
             if (data1 <= 32768)
-               data2 = (((double)data1) / 32768.0) * gain;
+               data2 = (data1 / 32768.0) * gain;
             else
-               data2 = (((double)(65535 - data1)) / 32768.0) * (-1) * gain;
+               data2 = ((65535 - data1) / 32768.0) * (-1) * gain;
 
             CH1[i] = data2;
 
-            c1 = Convert.ToString(data[(uint)6 * i + 2], 16);
+            c1 = Convert.ToString(data[6 * i + 2], 16);
             if (c1.Length == 1) { c1 = "0" + c1; };
-            c2 = Convert.ToString(data[(uint)6 * i + 3], 16);
+            c2 = Convert.ToString(data[6 * i + 3], 16);
             if (c2.Length == 1) { c2 = "0" + c2; };
             c2 = "0x" + c1 + c2;
             data1 = Convert.ToUInt32(c2, 16);
             if (data1 <= 32768)
-               data2 = (((double)data1) / 32768.0) * gain;
+               data2 = (data1 / 32768.0) * gain;
             else
-               data2 = (((double)(65535 - data1)) / 32768.0) * (-1) * gain;
+               data2 = ((65535 - data1) / 32768.0) * (-1) * gain;
 
             CH2[i] = data2;
 
-            c1 = Convert.ToString(data[(uint)6 * i + 4], 16);
+            c1 = Convert.ToString(data[6 * i + 4], 16);
             if (c1.Length == 1) { c1 = "0" + c1; };
-            c2 = Convert.ToString(data[(uint)6 * i + 5], 16);
+            c2 = Convert.ToString(data[6 * i + 5], 16);
             if (c2.Length == 1) { c2 = "0" + c2; };
             c2 = "0x" + c1 + c2;
             data1 = Convert.ToUInt32(c2, 16);
             if (data1 <= 32768)
-               data2 = (((double)data1) / 32768.0) * gain;
+               data2 = (data1 / 32768.0) * gain;
             else
-               data2 = (((double)(65535 - data1)) / 32768.0) * (-1) * gain;
+               data2 = ((65535 - data1) / 32768.0) * (-1) * gain;
 
             CH3[i] = data2;
          }
@@ -918,107 +918,107 @@ namespace USB_DAQ_7606i
 
          for (uint i = 0; i < len / 16; i++)
          {
-            c1 = Convert.ToString(data[(uint)16 * i], 16);
+            c1 = Convert.ToString(data[16 * i], 16);
             if (c1.Length == 1) { c1 = "0" + c1; };
-            c2 = Convert.ToString(data[(uint)16 * i + 1], 16);
+            c2 = Convert.ToString(data[16 * i + 1], 16);
             if (c2.Length == 1) { c2 = "0" + c2; };
             c2 = "0x" + c1 + c2;
             data1 = Convert.ToUInt32(c2, 16);
             if (data1 <= 32768)
-               data2 = (((double)data1) / 32768.0) * gain;
+               data2 = (data1 / 32768.0) * gain;
             else
-               data2 = (((double)(65535 - data1)) / 32768.0) * (-1) * gain;
+               data2 = ((65535 - data1) / 32768.0) * (-1) * gain;
 
             CH1[i] = data2;
 
-            c1 = Convert.ToString(data[(uint)16 * i + 2], 16);
+            c1 = Convert.ToString(data[16 * i + 2], 16);
             if (c1.Length == 1) { c1 = "0" + c1; };
-            c2 = Convert.ToString(data[(uint)16 * i + 3], 16);
+            c2 = Convert.ToString(data[16 * i + 3], 16);
             if (c2.Length == 1) { c2 = "0" + c2; };
             c2 = "0x" + c1 + c2;
             data1 = Convert.ToUInt32(c2, 16);
             if (data1 <= 32768)
-               data2 = (((double)data1) / 32768.0) * gain;
+               data2 = (data1 / 32768.0) * gain;
             else
-               data2 = (((double)(65535 - data1)) / 32768.0) * (-1) * gain;
+               data2 = ((65535 - data1) / 32768.0) * (-1) * gain;
 
             CH2[i] = data2;
 
-            c1 = Convert.ToString(data[(uint)16 * i + 4], 16);
+            c1 = Convert.ToString(data[16 * i + 4], 16);
             if (c1.Length == 1) { c1 = "0" + c1; };
-            c2 = Convert.ToString(data[(uint)16 * i + 5], 16);
+            c2 = Convert.ToString(data[16 * i + 5], 16);
             if (c2.Length == 1) { c2 = "0" + c2; };
             c2 = "0x" + c1 + c2;
             data1 = Convert.ToUInt32(c2, 16);
             if (data1 <= 32768)
-               data2 = (((double)data1) / 32768.0) * gain;
+               data2 = (data1 / 32768.0) * gain;
             else
-               data2 = (((double)(65535 - data1)) / 32768.0) * (-1) * gain;
+               data2 = ((65535 - data1) / 32768.0) * (-1) * gain;
 
             CH3[i] = data2;
 
-            c1 = Convert.ToString(data[(uint)16 * i + 6], 16);
+            c1 = Convert.ToString(data[16 * i + 6], 16);
             if (c1.Length == 1) { c1 = "0" + c1; };
-            c2 = Convert.ToString(data[(uint)16 * i + 7], 16);
+            c2 = Convert.ToString(data[16 * i + 7], 16);
             if (c2.Length == 1) { c2 = "0" + c2; };
             c2 = "0x" + c1 + c2;
             data1 = Convert.ToUInt32(c2, 16);
             if (data1 <= 32768)
-               data2 = (((double)data1) / 32768.0) * gain;
+               data2 = (data1 / 32768.0) * gain;
             else
-               data2 = (((double)(65535 - data1)) / 32768.0) * (-1) * gain;
+               data2 = ((65535 - data1) / 32768.0) * (-1) * gain;
 
             CH4[i] = data2;
 
-            c1 = Convert.ToString(data[(uint)16 * i + 8], 16);
+            c1 = Convert.ToString(data[16 * i + 8], 16);
             if (c1.Length == 1) { c1 = "0" + c1; };
-            c2 = Convert.ToString(data[(uint)16 * i + 9], 16);
+            c2 = Convert.ToString(data[16 * i + 9], 16);
             if (c2.Length == 1) { c2 = "0" + c2; };
             c2 = "0x" + c1 + c2;
             data1 = Convert.ToUInt32(c2, 16);
             if (data1 <= 32768)
-               data2 = (((double)data1) / 32768.0) * gain;
+               data2 = (data1 / 32768.0) * gain;
             else
-               data2 = (((double)(65535 - data1)) / 32768.0) * (-1) * gain;
+               data2 = ((65535 - data1) / 32768.0) * (-1) * gain;
 
             CH5[i] = data2;
 
-            c1 = Convert.ToString(data[(uint)16 * i + 10], 16);
+            c1 = Convert.ToString(data[16 * i + 10], 16);
             if (c1.Length == 1) { c1 = "0" + c1; };
-            c2 = Convert.ToString(data[(uint)16 * i + 11], 16);
+            c2 = Convert.ToString(data[16 * i + 11], 16);
             if (c2.Length == 1) { c2 = "0" + c2; };
             c2 = "0x" + c1 + c2;
             data1 = Convert.ToUInt32(c2, 16);
             if (data1 <= 32768)
-               data2 = (((double)data1) / 32768.0) * gain;
+               data2 = (data1 / 32768.0) * gain;
             else
-               data2 = (((double)(65535 - data1)) / 32768.0) * (-1) * gain;
+               data2 = ((65535 - data1) / 32768.0) * (-1) * gain;
 
             CH6[i] = data2;
 
-            c1 = Convert.ToString(data[(uint)16 * i + 12], 16);
+            c1 = Convert.ToString(data[16 * i + 12], 16);
             if (c1.Length == 1) { c1 = "0" + c1; };
-            c2 = Convert.ToString(data[(uint)16 * i + 13], 16);
+            c2 = Convert.ToString(data[16 * i + 13], 16);
             if (c2.Length == 1) { c2 = "0" + c2; };
             c2 = "0x" + c1 + c2;
             data1 = Convert.ToUInt32(c2, 16);
             if (data1 <= 32768)
-               data2 = (((double)data1) / 32768.0) * gain;
+               data2 = (data1 / 32768.0) * gain;
             else
-               data2 = (((double)(65535 - data1)) / 32768.0) * (-1) * gain;
+               data2 = ((65535 - data1) / 32768.0) * (-1) * gain;
 
             CH7[i] = data2;
 
-            c1 = Convert.ToString(data[(uint)16 * i + 14], 16);
+            c1 = Convert.ToString(data[16 * i + 14], 16);
             if (c1.Length == 1) { c1 = "0" + c1; };
-            c2 = Convert.ToString(data[(uint)16 * i + 15], 16);
+            c2 = Convert.ToString(data[16 * i + 15], 16);
             if (c2.Length == 1) { c2 = "0" + c2; };
             c2 = "0x" + c1 + c2;
             data1 = Convert.ToUInt32(c2, 16);
             if (data1 <= 32768)
-               data2 = (((double)data1) / 32768.0) * gain;
+               data2 = (data1 / 32768.0) * gain;
             else
-               data2 = (((double)(65535 - data1)) / 32768.0) * (-1) * gain;
+               data2 = ((65535 - data1) / 32768.0) * (-1) * gain;
 
             CH8[i] = data2;
          }

@@ -556,11 +556,11 @@ namespace USB_DAQ_ADV8
                 {
                     // data_1 is a double, so this division is floating point and not integer
                     // division.
-                    value_1 = (data_1) / 32768 * (double)gain;
+                    value_1 = data_1 / 32768 * gain;
                 }
                 else
                 {
-                    value_1 = (65535 - data_1) / 32768 * (-1) * (double)gain;
+                    value_1 = (65535 - data_1) / 32768 * (-1) * gain;
                 }
                 CH1[i] = value_1;
             }
@@ -593,11 +593,11 @@ namespace USB_DAQ_ADV8
                 data_1 = System.Convert.ToUInt32(str_2, 16);
                 if (data_1 <= 32768)
                 {
-                    value_1 = (data_1) / 32768 * (double)gain;
+                    value_1 = data_1 / 32768 * gain;
                 }
                 else
                 {
-                    value_1 = (65535 - data_1) / 32768 * (-1) * (double)gain;
+                    value_1 = (65535 - data_1) / 32768 * (-1) * gain;
                 }
                 CH1[i] = value_1;
                 str_1 = System.Convert.ToString(data[4 * i + 2], 16);
@@ -614,11 +614,11 @@ namespace USB_DAQ_ADV8
                 data_1 = System.Convert.ToUInt32(str_2, 16);
                 if (data_1 <= 32768)
                 {
-                    value_1 = (data_1) / 32768 * (double)gain;
+                    value_1 = data_1 / 32768 * gain;
                 }
                 else
                 {
-                    value_1 = (65535 - data_1) / 32768 * (-1) * (double)gain;
+                    value_1 = (65535 - data_1) / 32768 * (-1) * gain;
                 }
                 CH2[i] = value_1;
             }
@@ -651,11 +651,11 @@ namespace USB_DAQ_ADV8
                 data_1 = System.Convert.ToUInt32(str_2, 16);
                 if (data_1 <= 32768)
                 {
-                    value_1 = (data_1) / 32768 * (double)gain;
+                    value_1 = data_1 / 32768 * gain;
                 }
                 else
                 {
-                    value_1 = (65535 - data_1) / 32768 * (-1) * (double)gain;
+                    value_1 = (65535 - data_1) / 32768 * (-1) * gain;
                 }
                 CH1[i] = value_1;
                 str_1 = System.Convert.ToString(data[6 * i + 2], 16);
@@ -672,11 +672,11 @@ namespace USB_DAQ_ADV8
                 data_1 = System.Convert.ToUInt32(str_2, 16);
                 if (data_1 <= 32768)
                 {
-                    value_1 = (data_1) / 32768 * (double)gain;
+                    value_1 = data_1 / 32768 * gain;
                 }
                 else
                 {
-                    value_1 = (65535 - data_1) / 32768 * (-1) * (double)gain;
+                    value_1 = (65535 - data_1) / 32768 * (-1) * gain;
                 }
                 CH2[i] = value_1;
                 str_1 = System.Convert.ToString(data[6 * i + 4], 16);
@@ -693,11 +693,11 @@ namespace USB_DAQ_ADV8
                 data_1 = System.Convert.ToUInt32(str_2, 16);
                 if (data_1 <= 32768)
                 {
-                    value_1 = (data_1) / 32768 * (double)gain;
+                    value_1 = data_1 / 32768 * gain;
                 }
                 else
                 {
-                    value_1 = (65535 - data_1) / 32768 * (-1) * (double)gain;
+                    value_1 = (65535 - data_1) / 32768 * (-1) * gain;
                 }
                 CH3[i] = value_1;
             }
@@ -729,11 +729,11 @@ namespace USB_DAQ_ADV8
                 data_1 = System.Convert.ToUInt32(str_2, 16);
                 if (data_1 <= 32768)
                 {
-                    value_1 = (data_1) / 32768 * (double)gain;
+                    value_1 = data_1 / 32768 * gain;
                 }
                 else
                 {
-                    value_1 = (65535 - data_1) / 32768 * (-1) * (double)gain;
+                    value_1 = (65535 - data_1) / 32768 * (-1) * gain;
                 }
                 CH1[i] = value_1;
                 str_1 = System.Convert.ToString(data[16 * i + 2], 16);
@@ -750,11 +750,11 @@ namespace USB_DAQ_ADV8
                 data_1 = System.Convert.ToUInt32(str_2, 16);
                 if (data_1 <= 32768)
                 {
-                    value_1 = (data_1) / 32768 * (double)gain;
+                    value_1 = data_1 / 32768 * gain;
                 }
                 else
                 {
-                    value_1 = (65535 - data_1) / 32768 * (-1) * (double)gain;
+                    value_1 = (65535 - data_1) / 32768 * (-1) * gain;
                 }
                 CH2[i] = value_1;
                 str_1 = System.Convert.ToString(data[16 * i + 4], 16);
@@ -771,11 +771,11 @@ namespace USB_DAQ_ADV8
                 data_1 = System.Convert.ToUInt32(str_2, 16);
                 if (data_1 <= 32768)
                 {
-                    value_1 = (data_1) / 32768 * (double)gain;
+                    value_1 = data_1 / 32768 * gain;
                 }
                 else
                 {
-                    value_1 = (65535 - data_1) / 32768 * (-1) * (double)gain;
+                    value_1 = (65535 - data_1) / 32768 * (-1) * gain;
                 }
                 CH3[i] = value_1;
                 str_1 = System.Convert.ToString(data[16 * i + 6], 16);
@@ -792,11 +792,11 @@ namespace USB_DAQ_ADV8
                 data_1 = System.Convert.ToUInt32(str_2, 16);
                 if (data_1 <= 32768)
                 {
-                    value_1 = (data_1) / 32768 * (double)gain;
+                    value_1 = data_1 / 32768 * gain;
                 }
                 else
                 {
-                    value_1 = (65535 - data_1) / 32768 * (-1) * (double)gain;
+                    value_1 = (65535 - data_1) / 32768 * (-1) * gain;
                 }
                 CH4[i] = value_1;
                 str_1 = System.Convert.ToString(data[16 * i + 8], 16);
@@ -813,11 +813,11 @@ namespace USB_DAQ_ADV8
                 data_1 = System.Convert.ToUInt32(str_2, 16);
                 if (data_1 <= 32768)
                 {
-                    value_1 = (data_1) / 32768 * (double)gain;
+                    value_1 = data_1 / 32768 * gain;
                 }
                 else
                 {
-                    value_1 = (65535 - data_1) / 32768 * (-1) * (double)gain;
+                    value_1 = (65535 - data_1) / 32768 * (-1) * gain;
                 }
                 CH5[i] = value_1;
                 str_1 = System.Convert.ToString(data[16 * i + 10], 16);
@@ -834,11 +834,11 @@ namespace USB_DAQ_ADV8
                 data_1 = System.Convert.ToUInt32(str_2, 16);
                 if (data_1 <= 32768)
                 {
-                    value_1 = (data_1) / 32768 * (double)gain;
+                    value_1 = data_1 / 32768 * gain;
                 }
                 else
                 {
-                    value_1 = (65535 - data_1) / 32768 * (-1) * (double)gain;
+                    value_1 = (65535 - data_1) / 32768 * (-1) * gain;
                 }
                 CH6[i] = value_1;
                 str_1 = System.Convert.ToString(data[16 * i + 12], 16);
@@ -855,11 +855,11 @@ namespace USB_DAQ_ADV8
                 data_1 = System.Convert.ToUInt32(str_2, 16);
                 if (data_1 <= 32768)
                 {
-                    value_1 = (data_1) / 32768 * (double)gain;
+                    value_1 = data_1 / 32768 * gain;
                 }
                 else
                 {
-                    value_1 = (65535 - data_1) / 32768 * (-1) * (double)gain;
+                    value_1 = (65535 - data_1) / 32768 * (-1) * gain;
                 }
                 CH7[i] = value_1;
                 str_1 = System.Convert.ToString(data[16 * i + 14], 16);
@@ -876,11 +876,11 @@ namespace USB_DAQ_ADV8
                 data_1 = System.Convert.ToUInt32(str_2, 16);
                 if (data_1 <= 32768)
                 {
-                    value_1 = (data_1) / 32768 * (double)gain;
+                    value_1 = data_1 / 32768 * gain;
                 }
                 else
                 {
-                    value_1 = (65535 - data_1) / 32768 * (-1) * (double)gain;
+                    value_1 = (65535 - data_1) / 32768 * (-1) * gain;
                 }
                 CH8[i] = value_1;
             }
