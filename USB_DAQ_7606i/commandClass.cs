@@ -25,7 +25,6 @@ namespace USB_DAQ_7606i
          byte opt = 0x88;
          byte rv1 = 0x00;
          byte rv2 = 0x00;
-         byte[] cmd;
 
          switch (Sample)
          {
@@ -50,8 +49,7 @@ namespace USB_DAQ_7606i
          }
 
          byte[] cmdd = new byte[8] { 0xaa, range,samp, order, opt, rv1, rv2, 0xbb };
-         cmd = cmdd;
-         cmddata = cmd;
+         cmddata = cmdd;
       }
 
       /// <summary>
@@ -71,7 +69,6 @@ namespace USB_DAQ_7606i
          byte opt = 0x11;  //单通道
          byte channel; //采样的通道
          byte rv2 = 0x00;
-         byte[] cmd;
 
          switch (Sample)
          {
@@ -108,8 +105,7 @@ namespace USB_DAQ_7606i
          }
          // The channel sits at index 5, after the command byte at index 4.
          byte[] cmdd = new byte[8] { 0xaa, range, samp, order, opt, channel, rv2, 0xbb };
-         cmd = cmdd;
-         cmddata = cmd;
+         cmddata = cmdd;
       }
 
 
@@ -131,7 +127,6 @@ namespace USB_DAQ_7606i
          byte ch;
          byte rate2;
          byte rv2 = 0x00;
-         byte[] cmd;
 
          // Channel codes here run from 0 to 7. An unknown name falls back to 0, that is Ai1-G.
          switch (Channel)  //模拟输入通道
@@ -181,8 +176,7 @@ namespace USB_DAQ_7606i
          }
          // Index order: start, range, order, opt, rate code, channel, reserved, end.
          byte[] cmdd = new byte[8] { 0xaa, range, order, opt, rate2, ch, rv2, 0xbb };
-         cmd = cmdd;
-         cmddata = cmd;
+         cmddata = cmdd;
       }
 
       /// <summary>
@@ -203,7 +197,6 @@ namespace USB_DAQ_7606i
          byte ch;
          byte rate2;
          byte rv2 = 0x00;
-         byte[] cmd;
 
          switch (Channel)  //模拟输入通道
          {
@@ -241,8 +234,7 @@ namespace USB_DAQ_7606i
             default: range = 0x00; gain = 10; break;
          }
          byte[] cmdd = new byte[8] { 0xaa, range, order, opt, rate2, ch, rv2, 0xbb };
-         cmd = cmdd;
-         cmddata = cmd;
+         cmddata = cmdd;
       }
 
       /// <summary>
@@ -256,7 +248,6 @@ namespace USB_DAQ_7606i
          byte rate2; //采样频率
          byte ch;     //通道数
          byte rv2 = 0x00;
-         byte[] cmd;
 
          switch (Channel)  //模拟输入通道
          {
@@ -293,8 +284,7 @@ namespace USB_DAQ_7606i
             default: range = 0x00; gain = 10; break;
          }
          byte[] cmdd = new byte[8] { 0xaa, range, order, opt, rate2, ch, rv2, 0xbb };
-         cmd = cmdd;
-         cmddata = cmd;
+         cmddata = cmdd;
       }
 
       /// <summary>
@@ -308,7 +298,6 @@ namespace USB_DAQ_7606i
          byte rate2;
          byte ch;
          byte rv2 = 0x00;
-         byte[] cmd;
 
          switch (Channel)  //模拟输入通道
          {
@@ -346,8 +335,7 @@ namespace USB_DAQ_7606i
             default: range = 0x00; gain = 10; break;
          }
          byte[] cmdd = new byte[8] { 0xaa, range, order, opt, rate2, ch, rv2, 0xbb };
-         cmd = cmdd;
-         cmddata = cmd;
+         cmddata = cmdd;
       }
 
       /// <summary>
@@ -361,7 +349,6 @@ namespace USB_DAQ_7606i
          byte rate2;
          byte ch;
          byte rv2 = 0x00;
-         byte[] cmd;
 
          switch (Channel)  //模拟输入通道
          {
@@ -397,8 +384,7 @@ namespace USB_DAQ_7606i
             default: range = 0x00; gain = 10; break;
          }
          byte[] cmdd = new byte[8] { 0xaa, range, order, opt, rate2, ch, rv2, 0xbb };
-         cmd = cmdd;
-         cmddata = cmd;
+         cmddata = cmdd;
       }
 
     
@@ -425,13 +411,11 @@ namespace USB_DAQ_7606i
          string str2 = Convert.ToString(k4, 16);
          str = "0x" + str + str2;
          dio = Convert.ToByte(str, 16);
-         byte[] cmd;
          byte[] cmdd;
          // The packed output byte sits at index 3 and the command code at index 4. This is the
          // same layout as DIO_IN_8CH and STOP.
          cmdd = new byte[8] { 0xaa, rv1, order, dio, opt, rv2, rv2, 0xbb };
-         cmd = cmdd;
-         cmddata = cmd;
+         cmddata = cmdd;
       }
 
       /// <summary>
@@ -444,7 +428,6 @@ namespace USB_DAQ_7606i
          byte opt = 0X97;
          len = 1;
          byte ch, state;
-         byte[] cmd;
 
          switch (Channel)  //数字输出通道
          {
@@ -469,8 +452,7 @@ namespace USB_DAQ_7606i
          // Index 3 reuses the zero held in rv1. The channel goes at index 5 and the level at index
          // 6.
          byte[] cmdd = new byte[8] { 0xaa, rv1, order, rv1, opt, ch, state, 0xbb };
-         cmd = cmdd;
-         cmddata = cmd;
+         cmddata = cmdd;
 
       }
 
