@@ -401,14 +401,15 @@ namespace USB_DAQ_7606i
          byte dio;//数据 打包8通道状态
          len = 1;
 
-         // Bit weights 1, 2, 4, 8. For example, D1=1 and D3=1 give k4 = 1 + 4 = 5.
-         uint k4 = D1 + D2 * 2 + D3 * 4 + D4 * 8;
-         uint k8 = D5 + D6 * 2 + D7 * 4 + D8 * 8;
-         // The high nibble's hex text comes first so that k8 lands in the upper four bits. For
-         // example, k8=2 and k4=5 form "0x25", which is 0x25. If a D above 1 makes k4 or k8 16 or
-         // more, the text has three or more digits and Convert.ToByte throws OverflowException.
-         string str = Convert.ToString(k8, 16);
-         string str2 = Convert.ToString(k4, 16);
+         // Bit weights 1, 2, 4, 8. For example, D1=1 and D3=1 give DO_L = 1 + 4 = 5.
+         uint DO_L = D1 + D2 * 2 + D3 * 4 + D4 * 8;
+         uint DO_H = D5 + D6 * 2 + D7 * 4 + D8 * 8;
+         // The high nibble's hex text comes first so that DO_H lands in the upper four bits. For
+         // example, DO_H=2 and DO_L=5 form "0x25", which is 0x25. If a D above 1 makes DO_L or DO_H
+         // 16 or more, the text has three or more digits and Convert.ToByte throws
+         // OverflowException.
+         string str = Convert.ToString(DO_H, 16);
+         string str2 = Convert.ToString(DO_L, 16);
          str = "0x" + str + str2;
          dio = Convert.ToByte(str, 16);
          byte[] cmdd;

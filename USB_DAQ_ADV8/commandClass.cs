@@ -391,24 +391,24 @@ namespace USB_DAQ_ADV8
 
         /// <summary>
         /// Packs eight digital output levels into byte 3 of the frame. D1 to D4 form the low hex
-        /// digit and D5 to D8 the high one. For example, D1 = 1, D3 = 1 and D8 = 1 give mark1 = 5,
-        /// mark2 = 8, and a byte of 0x85.
+        /// digit and D5 to D8 the high one. For example, D1 = 1, D3 = 1 and D8 = 1 give DO_L = 5,
+        /// DO_H = 8, and a byte of 0x85.
         /// </summary>
         static public void DIO_OUT_8CH(out byte[] cmddata, UInt32 D1, UInt32 D2, UInt32 D3, UInt32 D4, UInt32 D5, UInt32 D6, UInt32 D7, UInt32 D8, out UInt32 len)
         {
 
             len = 1;
-            UInt32 mark1;
-            UInt32 mark2;
+            UInt32 DO_L;
+            UInt32 DO_H;
             // Each D must be 0 or 1 so that both marks stay in 0 to 15 and each becomes a single
             // hex digit. A larger value makes the joined string longer than two digits, and ToByte
             // then throws for anything over 0xFF.
-            mark1 = D1 + D2 * 2 + D3 * 4 + D4 * 8;
-            mark2 = D5 + D6 * 2 + D7 * 4 + D8 * 8;
-            // mark2 goes first in the string because it is the high nibble; swapping the two
+            DO_L = D1 + D2 * 2 + D3 * 4 + D4 * 8;
+            DO_H = D5 + D6 * 2 + D7 * 4 + D8 * 8;
+            // DO_H goes first in the string because it is the high nibble; swapping the two
             // strings would swap the line groups.
-            string str = System.Convert.ToString(mark2, 16);
-            string str2 = System.Convert.ToString(mark1, 16);
+            string str = System.Convert.ToString(DO_H, 16);
+            string str2 = System.Convert.ToString(DO_L, 16);
             str = "0x" + str + str2;
             // Convert.ToByte with base 16 accepts the "0x" prefix.
             byte cmd_3 = System.Convert.ToByte(str, 16);
